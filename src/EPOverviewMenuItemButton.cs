@@ -6,7 +6,6 @@ using TALSADEX.Common;
 using TALSADEX.CommonControls;
 using TALSADEX.CommonControls.Helpers;
 using TALSADEX.ServicesCommon;
-using TALSADEX.ServicesCommon.Exceptions;
 
 
 namespace TALSADEX.LayoutControls
