@@ -488,6 +488,7 @@ namespace TALSADEX.LayoutControls
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.mainGrid);
             this.Name = "EPMainNavigationLayout";
+            this.Resize += new System.EventHandler(this.MainNavigationLayout_Resize);
             this.mainOverview.ResumeLayout(false);
             this.mainOverview.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.overviewStatus)).EndInit();

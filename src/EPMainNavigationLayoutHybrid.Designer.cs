@@ -44,6 +44,7 @@ namespace TALSADEX.LayoutControls
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.overviewPanel);
             this.Name = "EPMainNavigationLayoutHybrid";
+            this.Resize += new System.EventHandler(this.MainNavigationLayout_Resize);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
