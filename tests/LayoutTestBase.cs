@@ -65,6 +65,16 @@ namespace TALSADEX.LayoutControls.Tests
             return (T)root.Controls.Find(name, true)[0];
         }
 
+        /// <summary>Reads one pixel of the control as it paints itself.</summary>
+        protected static System.Drawing.Color Pixel(Control control, int x, int y)
+        {
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(control.Width, control.Height))
+            {
+                control.DrawToBitmap(bitmap, new System.Drawing.Rectangle(System.Drawing.Point.Empty, control.Size));
+                return bitmap.GetPixel(x, y);
+            }
+        }
+
         /// <summary>Clicks a control as the mouse would.</summary>
         protected static void Click(Control control)
         {

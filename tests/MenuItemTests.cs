@@ -64,11 +64,7 @@ namespace TALSADEX.LayoutControls.Tests
 
             Assert.IsFalse(button.Enabled);
             Assert.AreEqual(Color.FromArgb(77, 92, 145), button.ForeColor);
-            using (Bitmap shot = new Bitmap(button.Width, button.Height))
-            {
-                button.DrawToBitmap(shot, new Rectangle(Point.Empty, button.Size));
-                Assert.AreEqual(Color.Red.ToArgb(), shot.GetPixel(3, 3).ToArgb());
-            }
+            Assert.AreEqual(Color.Red.ToArgb(), Pixel(button, 3, 3).ToArgb());
         }
 
         [Test]

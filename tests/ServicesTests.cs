@@ -32,15 +32,6 @@ namespace TALSADEX.LayoutControls.Tests
             }
         }
 
-        private static Color TopPixel(Control control)
-        {
-            using (Bitmap bitmap = new Bitmap(control.Width, control.Height))
-            {
-                control.DrawToBitmap(bitmap, new Rectangle(Point.Empty, control.Size));
-                return bitmap.GetPixel(1, 0);
-            }
-        }
-
         [Test]
         public void HelpShowsTheTopicOfTheOpenSection()
         {
@@ -78,7 +69,7 @@ namespace TALSADEX.LayoutControls.Tests
 
             Assert.AreEqual("Backup failed", Find<EPLabel>(banner, "Caption").Text);
             Assert.AreEqual("[Info] [EPOverviewStatus] main status type was changed to:Alert", this.LastLine);
-            Assert.AreEqual(ColorTranslator.FromHtml("#FFD5D5").ToArgb(), TopPixel(banner).ToArgb());
+            Assert.AreEqual(ColorTranslator.FromHtml("#FFD5D5").ToArgb(), Pixel(banner, 1, 0).ToArgb());
         }
 
         [Test]
