@@ -109,13 +109,21 @@ namespace TALSADEX.CommonControls.Panels
         }
 
         /// <summary>
+        /// Collapsed, every header shows; expanded, only the open section's.
+        /// </summary>
+        private bool IsHeaderShown(EpCollapsibleListItem item)
+        {
+            return this.m_ExpandedItem == null || this.m_ExpandedItem == item;
+        }
+
+        /// <summary>
         /// Shows the headers and the body that the state calls for, then lays them out.
         /// </summary>
         private void UpdateView()
         {
             foreach (EpCollapsibleListItem item in this.m_Items)
             {
-                item.Header.Visible = this.m_ExpandedItem == null || this.m_ExpandedItem == item;
+                item.Header.Visible = this.IsHeaderShown(item);
                 item.Body.Visible = this.m_ExpandedItem == item;
             }
             this.PerformLayout();
@@ -130,7 +138,7 @@ namespace TALSADEX.CommonControls.Panels
             int top = 0;
             foreach (EpCollapsibleListItem item in this.m_Items)
             {
-                if (this.m_ExpandedItem == null || this.m_ExpandedItem == item)
+                if (this.IsHeaderShown(item))
                 {
                     item.Header.SetBounds(0, top, this.ClientSize.Width, item.Header.Height);
                     top += item.Header.Height;
