@@ -55,7 +55,8 @@ namespace TALSADEX.LayoutControls
             catch (Exception) { }
             finally
             {
-                g.Dispose();
+                if (g != null)
+                    g.Dispose();
             }
 
             // The list must be rebuilt before the refresh so the refresh sees the new entries.
@@ -156,14 +157,13 @@ namespace TALSADEX.LayoutControls
             {
                 m_CollapsibleList.ExpandedItem = item;
                                 
-                // Requires a registered services manager, unlike the constructor's guarded log
-                // call.
-                ServicesCommonManagerFacade.GetServicesManager<IServicesManager>().Log.WriteLine("Opening " + id + "overview");
+                // Like the constructor, skips the log when no services manager is registered.
+                ServicesCommonManagerFacade.GetServicesManager<IServicesManager>()?.Log.WriteLine("Opening " + id + "overview");
                 return;
             }
 
 
-            ServicesCommonManagerFacade.GetServicesManager<IServicesManager>().Log.WriteLine("Failed Opening " + id + "overview");
+            ServicesCommonManagerFacade.GetServicesManager<IServicesManager>()?.Log.WriteLine("Failed Opening " + id + "overview");
 
 
         }

@@ -93,11 +93,11 @@ namespace TALSADEX.LayoutControls
             {
                 this.m_CollapsibleList.ExpandedItem = resultItem;
                 
-                ServicesCommonManagerFacade.GetServicesManager<IServicesManager>().Log.WriteLine("Opening " + id + "overview", LogMessageType.Console);
+                ServicesCommonManagerFacade.GetServicesManager<IServicesManager>()?.Log.WriteLine("Opening " + id + "overview", LogMessageType.Console);
                 return;
             }
 
-            ServicesCommonManagerFacade.GetServicesManager<IServicesManager>().Log.WriteLine("Failed Opening " + id + "overview", LogMessageType.Console);
+            ServicesCommonManagerFacade.GetServicesManager<IServicesManager>()?.Log.WriteLine("Failed Opening " + id + "overview", LogMessageType.Console);
         }
 
         /// <summary>

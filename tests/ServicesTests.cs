@@ -84,7 +84,7 @@ namespace TALSADEX.LayoutControls.Tests
         }
 
         [Test]
-        public void LayoutsLogTheirConstructionOnlyWhenAManagerIsRegistered()
+        public void LayoutsLogOnlyWhenAManagerIsRegistered()
         {
             new EPMainNavigationLayout().Dispose();
             new EPMainNavigationLayoutHybrid().Dispose();
@@ -95,7 +95,19 @@ namespace TALSADEX.LayoutControls.Tests
             int written = this.ConsoleText.Length;
             new EPMainNavigationLayout().Dispose();
             new EPMainNavigationLayoutHybrid().Dispose();
+            EPMainNavigationLayout layout = new EPMainNavigationLayout();
+            EPMainNavigationLayoutHybrid hybrid = new EPMainNavigationLayoutHybrid();
+            layout.AddItem(new StubOverview("Status", "Status", 1));
+            hybrid.AddItem(new StubOverview("Status", "Status", 1));
+            layout.TryOpenOverview("Status");
+            hybrid.TryOpenOverview("Status");
+            layout.TryOpenOverview("Missing");
+            hybrid.TryOpenOverview("Missing");
+            Assert.AreEqual(0, layout.CollaspsibleList.ExpandedIndex);
+            Assert.AreEqual(0, hybrid.CollaspsibleList.ExpandedIndex);
             Assert.AreEqual(written, this.ConsoleText.Length);
+            layout.Dispose();
+            hybrid.Dispose();
         }
     }
 }
