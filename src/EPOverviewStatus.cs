@@ -156,13 +156,13 @@ namespace TALSADEX.LayoutControls
 		{
 			// Angle 90 runs the gradient top to bottom; the brush is rebuilt on each paint from
 			// the current colours.
-			LinearGradientBrush b = new LinearGradientBrush(
+			using (LinearGradientBrush b = new LinearGradientBrush(
 				this.ClientRectangle, //Portion of screen to fill
 				m_CurrentGrad.StartColor, //Starting color of gradient
 				m_CurrentGrad.EndColor,	//Ending color of gradient
 				90F,           //Angle of gradient. 90  is top-to-bottom
-				true);        //If true, gradiant will be scaled to fit rectangle
-			e.Graphics.FillRectangle(b, this.ClientRectangle);
+				true))        //If true, gradiant will be scaled to fit rectangle
+				e.Graphics.FillRectangle(b, this.ClientRectangle);
 
 			// Base painting runs after the fill so child controls draw over the gradient.
 			base.OnPaint(e);
@@ -177,6 +177,9 @@ namespace TALSADEX.LayoutControls
 		{
 			if (disposing && this.components != null)
 				this.components.Dispose();
+			IServicesManager servicesManager = ServicesCommonManagerFacade.GetServicesManager<IServicesManager>();
+			if (disposing && servicesManager != null)
+				servicesManager.EventsManager.CurrentStatusChanged -= new EventHandler(this.m_StatusManager_CurrentStatusChanged);
 			base.Dispose(disposing);
 		}
 	}
