@@ -93,8 +93,6 @@ namespace TALSADEX.LayoutControls.Tests
 
             ServicesCommonManagerFacade.SetServicesManager(null);
             int written = this.ConsoleText.Length;
-            new EPMainNavigationLayout().Dispose();
-            new EPMainNavigationLayoutHybrid().Dispose();
             EPMainNavigationLayout layout = new EPMainNavigationLayout();
             EPMainNavigationLayoutHybrid hybrid = new EPMainNavigationLayoutHybrid();
             layout.AddItem(new StubOverview("Status", "Status", 1));
