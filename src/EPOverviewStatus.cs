@@ -7,7 +7,6 @@ using TALSADEX.Common;
 using TALSADEX.Common.Helpers;
 using TALSADEX.CommonControls;
 using TALSADEX.ServicesCommon;
-using TALSADEX.ServicesCommon.Managers;
 
 namespace TALSADEX.LayoutControls
 {
@@ -113,7 +112,7 @@ namespace TALSADEX.LayoutControls
 			this.Caption.Text = os.Status.Title;
 			if (this.m_CurrentStatus != os.Type)
 			{
-				(ServicesCommonManagerFacade.GetServicesManager<IServicesManager>() as IServicesCommonManager).Log.WriteLine(
+				ServicesCommonManagerFacade.GetServicesManager<IServicesManager>().Log.WriteLine(
 					string.Format("[EPOverviewStatus] main status type was changed to:{0}", os.Type),
 					LogMessageType.Info);
 
