@@ -71,10 +71,10 @@ namespace TALSADEX.LayoutControls
             {
                 // Only the first wrapper around this button is removed. The refresh runs even when
                 // none was found.
-                var accesibleControl = AccessibleList.Find(x => x.InnerControl == button);
-                if (accesibleControl != null)
+                var accessibleControl = AccessibleList.Find(x => x.InnerControl == button);
+                if (accessibleControl != null)
                 {
-                    AccessibleList.Remove(accesibleControl);
+                    AccessibleList.Remove(accessibleControl);
                 }
 
                 RefreshNeededHandler(this, EventArgs.Empty);

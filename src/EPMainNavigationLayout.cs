@@ -190,17 +190,17 @@ namespace TALSADEX.LayoutControls
             // place.
             if (!m_CollapsibleList.Contains(overviewItem.Id))
             {
-                var collapsibleList = new EPOverviewControl(overviewItem);
-                collapsibleList.Margin = new Padding(0);
+                var overviewControl = new EPOverviewControl(overviewItem);
+                overviewControl.Margin = new Padding(0);
                 var footControl = overviewItem.Control;
-                var listItem = new EpCollapsibleListItem(collapsibleList, footControl);
+                var listItem = new EpCollapsibleListItem(overviewControl, footControl);
 
                 // The Tag holds the overview Id, which TryGetObject, RemoveItem and the help
                 // lookup match against.
                 listItem.Tag = overviewItem.Id;
                 listItem.Priority = overviewItem.Priority;
 
-                collapsibleList.TabStop = true;
+                overviewControl.TabStop = true;
                 this.m_CollapsibleList.Add(listItem);
 
                 //Setting Back button for every 

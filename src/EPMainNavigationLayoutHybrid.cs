@@ -109,24 +109,24 @@ namespace TALSADEX.LayoutControls
             // A duplicate Id is ignored, so the first item added for an Id keeps its place.
             if (!this.m_CollapsibleList.Contains(overviewItem.Id))
             {
-                EPOverviewControl ovc = new EPOverviewControl(overviewItem);
-                ovc.ParentWindowHandle = this.ParentHandle;
+                EPOverviewControl overviewControl = new EPOverviewControl(overviewItem);
+                overviewControl.ParentWindowHandle = this.ParentHandle;
 
                 // This control is expected to be an EPFootControl; its back button is wired to
                 // collapse the list.
-                Control overviewitem = overviewItem.Control;
+                Control footControl = overviewItem.Control;
 
-                EpCollapsibleListItem uci = new EpCollapsibleListItem(ovc, overviewitem);
+                EpCollapsibleListItem listItem = new EpCollapsibleListItem(overviewControl, footControl);
 
-                uci.Tag = overviewItem.Id; // Tag to store overview ID for search purposes
-                uci.Priority = overviewItem.Priority;
-                uci.IsClickable = overviewItem.IsClickable;
+                listItem.Tag = overviewItem.Id; // Tag to store overview ID for search purposes
+                listItem.Priority = overviewItem.Priority;
+                listItem.IsClickable = overviewItem.IsClickable;
 
-                ovc.TabStop = true;
+                overviewControl.TabStop = true;
                 
-                this.m_CollapsibleList.Add(uci);
+                this.m_CollapsibleList.Add(listItem);
 
-                (overviewitem as EPFootControl).SetBackButton(this.OnBackClieckEvent);
+                (footControl as EPFootControl).SetBackButton(this.OnBackClieckEvent);
             }
         }
 

@@ -86,11 +86,11 @@ namespace TALSADEX.LayoutControls
 		public EPOverviewStatus()
 		{
 			this.InitializeComponent();
-			IServicesManager servicesManaer = ServicesCommonManagerFacade.GetServicesManager<IServicesManager>();
-			if (servicesManaer != null)
+			IServicesManager servicesManager = ServicesCommonManagerFacade.GetServicesManager<IServicesManager>();
+			if (servicesManager != null)
 			{
 				// With no services manager the banner never updates and keeps its green default.
-				servicesManaer.EventsManager.CurrentStatusChanged += new EventHandler(this.m_StatusManager_CurrentStatusChanged);
+				servicesManager.EventsManager.CurrentStatusChanged += new EventHandler(this.m_StatusManager_CurrentStatusChanged);
 			}
 			this.InitAccessibleList();
 		}
@@ -106,19 +106,19 @@ namespace TALSADEX.LayoutControls
 		private void m_StatusManager_CurrentStatusChanged(object sender,
 			EventArgs e)
 		{
-			IComponentStatus os = ServicesCommonManagerFacade.GetServicesManager<IServicesManager>().EventsManager.OverallStatusItem;
+			IComponentStatus overallStatus = ServicesCommonManagerFacade.GetServicesManager<IServicesManager>().EventsManager.OverallStatusItem;
 			// The title is refreshed on every event, but colours and icon only when the status
 			// type actually changes.
-			this.Caption.Text = os.Status.Title;
-			if (this.m_CurrentStatus != os.Type)
+			this.Caption.Text = overallStatus.Status.Title;
+			if (this.m_CurrentStatus != overallStatus.Type)
 			{
 				ServicesCommonManagerFacade.GetServicesManager<IServicesManager>().Log.WriteLine(
-					string.Format("[EPOverviewStatus] main status type was changed to:{0}", os.Type),
+					string.Format("[EPOverviewStatus] main status type was changed to:{0}", overallStatus.Type),
 					LogMessageType.Info);
 
 				// Storing the type before the switch makes repeated events of the same type skip
 				// the log line and the repaint.
-				this.m_CurrentStatus = os.Type;
+				this.m_CurrentStatus = overallStatus.Type;
 				switch (this.m_CurrentStatus)
 				{
 					case ComponentStatusType.Alert:
