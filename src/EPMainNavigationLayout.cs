@@ -39,7 +39,7 @@ namespace TALSADEX.LayoutControls
             SetOverview(m_CollapsibleList);
 
             // The overview button collapses any expanded section.
-            overviewBtn.MenuItem = new MenuItem(CodeLocalization.Overview, new EventHandler(OnBackClieckEvent));
+            overviewBtn.MenuItem = new MenuItem(CodeLocalization.Overview, new EventHandler(OnBackClickEvent));
             helpButton.OnHelpClicked += HelpButton_OnHelpClicked;
         }
 
@@ -123,7 +123,7 @@ namespace TALSADEX.LayoutControls
 
         public void RemoveMenuItem(MenuItem menu)
         {
-            EPOverviewMenuItemButton button = GetOverviewItemByManuItem(menu);
+            EPOverviewMenuItemButton button = GetOverviewItemByMenuItem(menu);
             if (button != null)
             {
                 toolsLayoutPanel.Controls.Remove(button);
@@ -133,7 +133,7 @@ namespace TALSADEX.LayoutControls
 
         public void ModifyMenuItem(MenuItem menu)
         {
-            EPOverviewMenuItemButton button = GetOverviewItemByManuItem(menu);
+            EPOverviewMenuItemButton button = GetOverviewItemByMenuItem(menu);
             if (button != null)
             {
                 button.MenuItem = menu;
@@ -205,7 +205,7 @@ namespace TALSADEX.LayoutControls
 
                 //Setting Back button for every 
                 //of overview control
-                (footControl as EPFootControl).SetBackButton(OnBackClieckEvent);
+                (footControl as EPFootControl).SetBackButton(OnBackClickEvent);
             }
         }
 
@@ -225,7 +225,7 @@ namespace TALSADEX.LayoutControls
 
         #region Private Methods
 
-        private EPOverviewMenuItemButton GetOverviewItemByManuItem(MenuItem menu)
+        private EPOverviewMenuItemButton GetOverviewItemByMenuItem(MenuItem menu)
         {
             foreach (Control item in this.toolsLayoutPanel.Controls)
             {
@@ -248,7 +248,7 @@ namespace TALSADEX.LayoutControls
             this.m_CollapsibleList.Dock = DockStyle.Fill;
         }
 
-        void OnBackClieckEvent(object sender, EventArgs e)
+        void OnBackClickEvent(object sender, EventArgs e)
         {
             m_CollapsibleList.Collapse();
         }

@@ -126,7 +126,7 @@ namespace TALSADEX.LayoutControls
                 
                 this.m_CollapsibleList.Add(listItem);
 
-                (footControl as EPFootControl).SetBackButton(this.OnBackClieckEvent);
+                (footControl as EPFootControl).SetBackButton(this.OnBackClickEvent);
             }
         }
 
@@ -152,7 +152,7 @@ namespace TALSADEX.LayoutControls
             }
         }
 
-        private void OnBackClieckEvent(object sender, EventArgs e)
+        private void OnBackClickEvent(object sender, EventArgs e)
         {
             this.m_CollapsibleList.Collapse();
         }
